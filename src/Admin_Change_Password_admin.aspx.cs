@@ -1,0 +1,51 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using System.Data.SqlClient;
+public class Admin_Change_Password_admin : System.Web.UI.Page
+{
+    protected Label Label1;
+    protected Label Label3;
+    protected Label Lblhdr;
+    protected Label LblCrntPwd;
+    protected TextBox TxtCrntPwd;
+    protected Label Label2;
+    protected Label LblNewPwd;
+    protected TextBox TxtNewPwd;
+    protected Label LblCnfrmPwd;
+    protected TextBox TxtCnfrmPwd;
+    protected Label Label4;
+    protected ImageButton Ibsubmit;
+    protected ImageButton Ibcancel;
+    protected ImageButton Ibreset;
+
+    SqlConnection cn = new SqlConnection(@"Data Source=(LocalDB)\v11.0;AttachDbFilename='C:\Users\admin\Desktop\E-Healthcare Advisor(Welrevia, Dralador)\App_Data\Healthcare.mdf';Integrated Security=True");
+        
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["Auid"] != null)
+        {
+            Label3.Text = Session["Auid"].ToString();
+        }
+        else
+        {
+            Response.Redirect(@"C:/Users/Dralador/Desktop/E-Healthcare Advisor/Riya PC/Visitor/Login.aspx");
+        }
+    }
+    protected void Ibsubmit_Click(object sender, ImageClickEventArgs e)
+    {
+        cn.Open();
+        SqlCommand cmd;
+        cmd = new SqlCommand("update Admin_info set A_pswrd=@newPwd where A_pswrd=@crntPwd", cn);
+        cmd.Parameters.AddWithValue("@newPwd", TxtNewPwd.Text);
+        cmd.Parameters.AddWithValue("@crntPwd", TxtCrntPwd.Text);
+        cmd.ExecuteNonQuery();
+        cn.Close();
+        Label2.Visible = true;
+        Label2.Text = "Password Changed Sucessfully....";
+    }
+}

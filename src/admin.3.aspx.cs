@@ -1,0 +1,129 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using System.Data.SqlClient;
+using System.IO;
+
+public class Admin_Tips_admin : System.Web.UI.Page
+{
+    protected Label Label1;
+    protected Label Label3;
+    protected GridView GridView1;
+    protected Button Button1;
+    protected ImageButton CloseButton;
+    protected Image i21;
+    protected FileUpload File1;
+    protected TextBox des;
+    protected TextBox mored;
+    protected Button Button2;
+    protected Panel Panel1;
+    protected AjaxControlToolkit.ToolkitScriptManager ToolkitScriptManager1;
+    protected AjaxControlToolkit.ModalPopupExtender i1;
+
+    t_bal bl = new t_bal();
+    t_dal dl = new t_dal();
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["Auid"] != null)
+        {
+            Label3.Text = Session["Auid"].ToString();
+        }
+        else
+        {
+            Response.Redirect(@"C:/Users/Dralador/Desktop/E-Healthcare Advisor/Riya PC/Visitor/Login.aspx");
+        }
+        if (!IsPostBack)
+        {
+            fillDatalist();
+        }
+    }
+    private void fillDatalist()
+    {
+        this.GridView1.DataSource = dl.selectPro();
+        this.GridView1.DataBind();
+    }
+    private static bool IsImageFile(string fileName)
+    {
+        string ext = Path.GetExtension(fileName).ToLowerInvariant();
+        return ext == ".jpg" || ext == ".jpeg" || ext == ".png" || ext == ".gif" || ext == ".bmp";
+    }
+    protected void GridView1_RowEditing(object sender, GridViewEditEventArgs e)
+    {
+        GridView1.EditIndex = e.NewEditIndex;
+        fillDatalist();
+    }
+    protected void GridView1_RowUpdating(object sender, GridViewUpdateEventArgs e)
+    {
+        FileUpload updtfl = (FileUpload)GridView1.Rows[e.RowIndex].FindControl("FileUpload1");
+        TextBox updt = (TextBox)GridView1.Rows[e.RowIndex].FindControl("TextBox1");
+        TextBox updt1 = (TextBox)GridView1.Rows[e.RowIndex].FindControl("TextBox2");
+        bl.t_ID = Convert.ToInt16(GridView1.DataKeys[e.RowIndex].Value);
+        if (updtfl.HasFile && IsImageFile(updtfl.FileName))
+        {
+
+            string dd = Path.GetFileName(updtfl.FileName);
+            string pddimg = Server.MapPath("~/rcp_image") + "/" + dd;
+            updtfl.SaveAs(pddimg);
+            bl.t_Image = "~/rcp_image/" + dd;
+
+        }
+        else
+        {
+            bl.t_Image = this.ViewState["imgurl"].ToString();
+        }
+
+        bl.t_description = updt.Text;
+        bl.t_mored = updt1.Text;
+        dl.updatePro(bl);
+
+        this.GridView1.EditIndex = -1;
+
+        fillDatalist();
+    }
+
+
+    protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
+    {
+        this.GridView1.PageIndex = e.NewPageIndex;
+        fillDatalist();
+    }
+    protected void GridView1_RowCancelingEdit(object sender, GridViewCancelEditEventArgs e)
+    {
+        this.GridView1.EditIndex = -1;
+        fillDatalist();
+    }
+    protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
+    {
+        bl.t_ID = Convert.ToInt16(GridView1.DataKeys[e.RowIndex].Value);
+        dl.deletePro(bl);
+        fillDatalist();
+    }
+    protected void Button2_Click(object sender, EventArgs e)
+    {
+        FileUpload pddimg = File1;
+        TextBox ds = des;
+        TextBox md = mored;
+        
+        if (pddimg.HasFile && IsImageFile(pddimg.FileName))
+        {
+
+            string dd = Path.GetFileName(pddimg.FileName);
+            string pddimg1 = Server.MapPath("~/rcp_image") + "/" + dd;
+            pddimg.SaveAs(pddimg1);
+            bl.t_Image = "~/rcp_image/" + dd;
+
+        }
+        else
+        {
+            bl.t_Image = this.ViewState["imgurl"].ToString();
+        }
+
+        bl.t_description = ds.Text;
+        bl.t_mored = md.Text;
+        dl.insertPro(bl);
+    }
+}
