@@ -5,7 +5,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using System.Data.SqlClient;
+using System.Configuration;
+using Mono.Data.Sqlite;
 public class Admin_Change_Password_admin : System.Web.UI.Page
 {
     protected Label Label1;
@@ -23,7 +24,7 @@ public class Admin_Change_Password_admin : System.Web.UI.Page
     protected ImageButton Ibcancel;
     protected ImageButton Ibreset;
 
-    SqlConnection cn = new SqlConnection(@"Data Source=(LocalDB)\v11.0;AttachDbFilename='C:\Users\admin\Desktop\E-Healthcare Advisor(Welrevia, Dralador)\App_Data\Healthcare.mdf';Integrated Security=True");
+    SqliteConnection cn = new SqliteConnection(ConfigurationManager.ConnectionStrings["Healthcare"].ConnectionString);
         
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -33,14 +34,14 @@ public class Admin_Change_Password_admin : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect(@"C:/Users/Dralador/Desktop/E-Healthcare Advisor/Riya PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
     }
     protected void Ibsubmit_Click(object sender, ImageClickEventArgs e)
     {
         cn.Open();
-        SqlCommand cmd;
-        cmd = new SqlCommand("update Admin_info set A_pswrd=@newPwd where A_pswrd=@crntPwd", cn);
+        SqliteCommand cmd;
+        cmd = new SqliteCommand("update Admin_info set A_pswrd=@newPwd where A_pswrd=@crntPwd", cn);
         cmd.Parameters.AddWithValue("@newPwd", TxtNewPwd.Text);
         cmd.Parameters.AddWithValue("@crntPwd", TxtCrntPwd.Text);
         cmd.ExecuteNonQuery();

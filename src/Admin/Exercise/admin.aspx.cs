@@ -34,7 +34,7 @@ public class Admin_Exercise_admin : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect(@"C:/Users/Dralador/Desktop/E-Healthcare Advisor/Riya PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
         if (!IsPostBack)
         {
@@ -53,6 +53,7 @@ public class Admin_Exercise_admin : System.Web.UI.Page
     }
     protected void GridView1_RowEditing(object sender, GridViewEditEventArgs e)
     {
+        this.ViewState["imgurl"] = ((Image)GridView1.Rows[e.NewEditIndex].FindControl("Image1")).ImageUrl;
         GridView1.EditIndex = e.NewEditIndex;
         fillDatalist();
     }
@@ -119,13 +120,14 @@ public class Admin_Exercise_admin : System.Web.UI.Page
         }
         else
         {
-            bl.e_Image = this.ViewState["imgurl"].ToString();
+            bl.e_Image = Convert.ToString(this.ViewState["imgurl"]);
         }
 
         bl.e_Description = ds.Text;
         bl.e_Mored = md.Text;
 
         dl.insertPro1(bl);
+        fillDatalist();
        
     }
 }

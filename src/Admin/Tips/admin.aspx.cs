@@ -34,7 +34,7 @@ public class Admin_Tips_admin : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect(@"C:/Users/Dralador/Desktop/E-Healthcare Advisor/Riya PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
         if (!IsPostBack)
         {
@@ -53,6 +53,7 @@ public class Admin_Tips_admin : System.Web.UI.Page
     }
     protected void GridView1_RowEditing(object sender, GridViewEditEventArgs e)
     {
+        this.ViewState["imgurl"] = ((Image)GridView1.Rows[e.NewEditIndex].FindControl("Image1")).ImageUrl;
         GridView1.EditIndex = e.NewEditIndex;
         fillDatalist();
     }
@@ -119,11 +120,12 @@ public class Admin_Tips_admin : System.Web.UI.Page
         }
         else
         {
-            bl.t_Image = this.ViewState["imgurl"].ToString();
+            bl.t_Image = Convert.ToString(this.ViewState["imgurl"]);
         }
 
         bl.t_description = ds.Text;
         bl.t_mored = md.Text;
         dl.insertPro(bl);
+        fillDatalist();
     }
 }

@@ -21,7 +21,7 @@ public class Admin_Contact_admin : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect(@"C:/Users/Dralador/Desktop/E-Healthcare Advisor/Riya PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
     }
 }

@@ -6,22 +6,20 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public class Admin_Feedback_admin : System.Web.UI.Page
+public class Admin_After_Login_Admin : System.Web.UI.Page
 {
     protected Label Label1;
-    protected Label Label3;
-    protected GridView GridView1;
-    protected SqlDataSource SqlDataSource1;
+    protected Label Label2;
 
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["Auid"] != null)
         {
-            Label3.Text = Session["Auid"].ToString();
+            Label2.Text = Session["Auid"].ToString();
         }
         else
         {
-            Response.Redirect(@"C:/Users/Dralador/Desktop/E-Healthcare Advisor/Riya PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
     }
 }
