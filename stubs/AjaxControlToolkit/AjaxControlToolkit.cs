@@ -27,6 +27,7 @@ namespace AjaxControlToolkit
             popup.Style["left"] = "30%";
             popup.Style["z-index"] = "100";
             popup.Style["background"] = "#fff";
+            popup.Style["border"] = "1px solid #999";
             string script = String.Format(
                 "(function(){{var p=document.getElementById('{0}');" +
                 "document.getElementById('{1}').onclick=function(){{p.style.display='block';return false;}};" +

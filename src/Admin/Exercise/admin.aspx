@@ -21,7 +21,7 @@
 </asp:TemplateField>
 <asp:TemplateField HeaderText="More details">
 <ItemTemplate><%# Eval("e_Mored") %></ItemTemplate>
-<EditItemTemplate><asp:TextBox ID="TextBox2" runat="server" Text='<%# Eval("e_Mored") %>' TextMode="MultiLine" /></EditItemTemplate>
+<EditItemTemplate><asp:TextBox ID="TextBox2" runat="server" Text='<%# Eval("e_Mored") %>' /></EditItemTemplate>
 </asp:TemplateField>
 </Columns>
 </asp:GridView>
@@ -31,7 +31,7 @@
 <asp:Image ID="i21" runat="server" AlternateText="Picture" />
 <asp:FileUpload ID="File1" runat="server" />
 Description <asp:TextBox ID="des" runat="server" />
-More details <asp:TextBox ID="mored" runat="server" TextMode="MultiLine" />
+More details <asp:TextBox ID="mored" runat="server" />
 <asp:Button ID="Button2" runat="server" Text="Save" OnClick="Button2_Click" />
 </asp:Panel>
 <cc1:ModalPopupExtender ID="i1" runat="server" TargetControlID="Button1" PopupControlID="Panel1" CancelControlID="CloseButton" />
