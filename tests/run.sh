@@ -26,7 +26,7 @@ login() { rm -f "$J"; get Visitor/Login.aspx > /dev/null; post Visitor/Login.asp
 printf '\x89PNG\r\n\x1a\n' > "$T/a.png"; echo notes > "$T/notes.txt"
 
 for p in After_Login/Admin Change_Password/admin Contact/admin Feedback/admin Exercise/admin Recipe/admin Tips/admin; do
-  [ "$(get Admin/$p.aspx)" = "$B/Visitor/Login.aspx" ] || false; ok "sign-in gate on $p"
+  [ "$(get Admin/$p.aspx)" = "$B/Visitor/Login.aspx" ]; ok "sign-in gate on $p"
 done
 [ "$(login wrong)" = "$B/Visitor/Login.aspx" ] && grep -q "Wrong admin id or password" "$P" &&
   [ "$(get Admin/After_Login/Admin.aspx)" = "$B/Visitor/Login.aspx" ]; ok "wrong password signs nobody in"
