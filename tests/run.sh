@@ -57,9 +57,12 @@ items Exercise exercise exercise
 items Recipe recipe rcp_image
 items Tips tips rcp_image
 
+sql "insert into Admin_info values ('admin2', 'admin123')"
 get Admin/Change_Password/admin.aspx > /dev/null
+post Admin/Change_Password/admin.aspx TxtCrntPwd=wrong TxtNewPwd=x TxtCnfrmPwd=x Ibsubmit.x=1 Ibsubmit.y=1 > /dev/null
+! grep -q "Password Changed Sucessfully" "$P" && grep -q "Current password is wrong" "$P"; ok "wrong current password is refused"
 post Admin/Change_Password/admin.aspx TxtCrntPwd=admin123 TxtNewPwd=s3cret TxtCnfrmPwd=s3cret Ibsubmit.x=1 Ibsubmit.y=1 > /dev/null
-grep -q "Password Changed Sucessfully" "$P" && [ "$(sql "select A_pswrd from Admin_info")" = s3cret ] &&
+grep -q "Password Changed Sucessfully" "$P" && [ "$(sql "select A_uid, A_pswrd from Admin_info")" = $'admin|s3cret\nadmin2|admin123' ] &&
   [ "$(login admin123)" = "$B/Visitor/Login.aspx" ] && [ "$(login s3cret)" = "$B/Admin/After_Login/Admin.aspx" ]; ok "change password"
 
 echo "$pass passed, $fail failed"

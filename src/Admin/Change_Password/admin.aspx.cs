@@ -41,12 +41,13 @@ public class Admin_Change_Password_admin : System.Web.UI.Page
     {
         cn.Open();
         SqliteCommand cmd;
-        cmd = new SqliteCommand("update Admin_info set A_pswrd=@newPwd where A_pswrd=@crntPwd", cn);
+        cmd = new SqliteCommand("update Admin_info set A_pswrd=@newPwd where A_pswrd=@crntPwd and A_uid=@uid", cn);
         cmd.Parameters.AddWithValue("@newPwd", TxtNewPwd.Text);
         cmd.Parameters.AddWithValue("@crntPwd", TxtCrntPwd.Text);
-        cmd.ExecuteNonQuery();
+        cmd.Parameters.AddWithValue("@uid", Session["Auid"].ToString());
+        int changed = cmd.ExecuteNonQuery();
         cn.Close();
         Label2.Visible = true;
-        Label2.Text = "Password Changed Sucessfully....";
+        Label2.Text = changed > 0 ? "Password Changed Sucessfully...." : "Current password is wrong";
     }
 }
