@@ -105,16 +105,12 @@ public class Admin_Exercise_admin : System.Web.UI.Page
     }
     protected void Button2_Click(object sender, EventArgs e)
     {
-        FileUpload pddimg = File1;
-        TextBox ds = des;
-        TextBox md = mored;
-        
-        if (pddimg.HasFile && IsImageFile(pddimg.FileName))
+        if (File1.HasFile && IsImageFile(File1.FileName))
         {
 
-            string dd = Path.GetFileName(pddimg.FileName);
-            string pddimg1 = Server.MapPath("~/exercise") + "/" + dd;
-            pddimg.SaveAs(pddimg1);
+            string dd = Path.GetFileName(File1.FileName);
+            string pddimg = Server.MapPath("~/exercise") + "/" + dd;
+            File1.SaveAs(pddimg);
             bl.e_Image = "~/exercise/" + dd;
 
         }
@@ -123,8 +119,8 @@ public class Admin_Exercise_admin : System.Web.UI.Page
             bl.e_Image = Convert.ToString(this.ViewState["imgurl"]);
         }
 
-        bl.e_Description = ds.Text;
-        bl.e_Mored = md.Text;
+        bl.e_Description = des.Text;
+        bl.e_Mored = mored.Text;
 
         dl.insertPro1(bl);
         fillDatalist();

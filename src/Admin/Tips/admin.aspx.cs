@@ -105,16 +105,12 @@ public class Admin_Tips_admin : System.Web.UI.Page
     }
     protected void Button2_Click(object sender, EventArgs e)
     {
-        FileUpload pddimg = File1;
-        TextBox ds = des;
-        TextBox md = mored;
-        
-        if (pddimg.HasFile && IsImageFile(pddimg.FileName))
+        if (File1.HasFile && IsImageFile(File1.FileName))
         {
 
-            string dd = Path.GetFileName(pddimg.FileName);
-            string pddimg1 = Server.MapPath("~/rcp_image") + "/" + dd;
-            pddimg.SaveAs(pddimg1);
+            string dd = Path.GetFileName(File1.FileName);
+            string pddimg = Server.MapPath("~/rcp_image") + "/" + dd;
+            File1.SaveAs(pddimg);
             bl.t_Image = "~/rcp_image/" + dd;
 
         }
@@ -123,8 +119,8 @@ public class Admin_Tips_admin : System.Web.UI.Page
             bl.t_Image = Convert.ToString(this.ViewState["imgurl"]);
         }
 
-        bl.t_description = ds.Text;
-        bl.t_mored = md.Text;
+        bl.t_description = des.Text;
+        bl.t_mored = mored.Text;
         dl.insertPro(bl);
         fillDatalist();
     }
